@@ -31,7 +31,7 @@ namespace RainbowScouts
     {
         public static Color startColor;
         public static Color endColor;
-        public static float glowstickColorTimer = 0;
+        public static float colorTimer = 0;
 
         [HarmonyPatch(typeof(Enemies.ScoutAntennaDetection), "UpdateTendrilState")]
         [HarmonyPostfix]
@@ -40,19 +40,19 @@ namespace RainbowScouts
             Debug.Log("spam");
             // The timer advances by elapsed seconds, so it reaches 1 roughly once per second. It
             // is shared by every scout, so several patched scouts in one frame advance it faster.
-            glowstickColorTimer += 1 * Time.deltaTime;
-            if (glowstickColorTimer >= 1)
+            colorTimer += 1 * Time.deltaTime;
+            if (colorTimer >= 1)
             {
                 // The old target becomes the new start, so each blend begins where the last one
                 // ended and the colour never jumps.
                 startColor = endColor;
                 endColor = new(UnityEngine.Random.Range(0f, 1f), UnityEngine.Random.Range(0f, 1f),
                     UnityEngine.Random.Range(0f, 1f), 1f);
-                glowstickColorTimer = 0;
+                colorTimer = 0;
             }
 
             for (var i = 0; i < __instance.m_activeTendrils.Count; i++)
-                __instance.m_activeTendrils[i].m_colorDefault = Color.Lerp(startColor, endColor, glowstickColorTimer);
+                __instance.m_activeTendrils[i].m_colorDefault = Color.Lerp(startColor, endColor, colorTimer);
         }
     }
 }
